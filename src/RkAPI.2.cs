@@ -239,13 +239,13 @@ namespace Server
                     GlobalFunctions.Convert_byte_array_to_ushort_value(incoming_packet, API_MSG_TYPE_RK_TELEMETRY_BATTERY_VOLT) :
                     0;
 
-            // The four raw bytes are reinterpreted as signed, so a negative current decodes below
+            // The two raw bytes are reinterpreted as signed, so a negative current decodes below
             // zero instead of as a large unsigned number.
             Response_info[2].
                 api_parameters[36].parameter =
                 (API_MSG_TYPE_RK_TELEMETRY_BATTERY_CURRENT < Packet_length_difference) ?
-                    GlobalFunctions.Convert_ulong_to_slong(
-                        GlobalFunctions.Convert_byte_array_to_ulong_value(incoming_packet, API_MSG_TYPE_RK_TELEMETRY_BATTERY_CURRENT)) :
+                    GlobalFunctions.Convert_ushort_to_short(
+                        GlobalFunctions.Convert_byte_array_to_ushort_value(incoming_packet, API_MSG_TYPE_RK_TELEMETRY_BATTERY_CURRENT)) :
                     0;
 
             Response_info[2].

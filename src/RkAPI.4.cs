@@ -2,8 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static FileParser.DriveConfiguration;
-using static GlobalVariables;
+using static Server.GlobalVariables;
 
 namespace Server
 {

@@ -511,14 +511,14 @@ namespace Server
                 // The id for slot i is the slot 0 id plus i, so each field's ten ids must be
                 // consecutive in EepromParameterId. Values come from
                 // GlobalVariables.Eeprom_param_values; nothing is requested from the robot here.
-                long date = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_DATE_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Date
-                long operation_time_minutes = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_OPERATION_TIME_MINUTES_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
-                long time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_TIME_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Time
-                long success_count = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_SUCCESS_COUNT_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Success counter number
-                long fail_count = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_FAIL_COUNT_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Fail counter number
-                long zone_id = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_ZONE_ID_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long date = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_DATE_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Date
+                long operation_time_minutes = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_DAY_COUNT_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_TIME_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Time
+                long success_count = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_NUMBER_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Success counter number
+                long fail_count = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_COUNT_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Fail counter number
+                long zone_id = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_ZONE_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
 
-                long end_condition = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_EVENT_END_CONDITION_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Operation stop reason
+                long end_condition = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_TYPE_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Operation stop reason
 
                 properties_table_row[1] = date != -1 ? Convert_date_robot_to_pc(date) : "Not Set";  // Date
                 properties_table_row[2] = operation_time_minutes != -1 ? operation_time_minutes.ToString() : "";  // operation time to minutes
@@ -564,11 +564,11 @@ namespace Server
 
                 properties_table_row = properties_table.NewRow();
 
-                long date = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_DATE_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Date
-                long operation_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_TIME_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
-                long battery_voltage = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_VOLTAGE_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
-                long battery_run_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_OPERATION_TIME_MINUTES_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
-                long battery_charge_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_CHARGE_TIME_0_LOG.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long date = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_DATE_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);  // Date
+                long operation_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_TIME_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long battery_voltage = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_DAY_COUNT_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long battery_run_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_VOLT_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
+                long battery_charge_time = Get_eeprom_value_by_id(EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_MINUTES_1.GetHashCode() + i, GlobalVariables.Eeprom_param_values, false);
 
                 // Unlike the operation log, these rows are not sorted, so index i + 1 is the slot
                 // number.
@@ -593,13 +593,13 @@ namespace Server
                 // operation time, 65535 for time and success count, and 255 for the byte fields.
                 // Seven ids over ten slots make 70 writes, bracketed by
                 // Robot_check_connection(false) and Robot_check_connection(true).
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_DATE_0_LOG + i, -1);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_OPERATION_TIME_MINUTES_0_LOG + i, -1);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_TIME_0_LOG + i, 65535);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_SUCCESS_COUNT_0_LOG + i, 65535);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_FAIL_COUNT_0_LOG + i, 255);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_END_CONDITION_0_LOG + i, 255);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_EVENT_ZONE_ID_0_LOG + i, 255);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_DATE_1 + i, -1);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_DAY_COUNT_1 + i, -1);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_TIME_1 + i, 65535);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_NUMBER_1 + i, 65535);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_COUNT_1 + i, 255);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_TYPE_1 + i, 255);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_SYSTEM_OPERATION_STOP_EVENT_ZONE_1 + i, 255);
             }
             Manager.Robot_check_connection(true);
         }
@@ -609,11 +609,11 @@ namespace Server
             {
                 // Five ids over ten slots make 50 writes; the sentinels match those checked in
                 // Get_battery_run_time_log_table.
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_DATE_0_LOG + i, -1);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_TIME_0_LOG + i, 65535);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_VOLTAGE_0_LOG + i, -1);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_OPERATION_TIME_MINUTES_0_LOG + i, 65535);
-                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_CHARGE_TIME_0_LOG + i, 65535);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_DATE_1 + i, -1);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_TIME_1 + i, 65535);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_DAY_COUNT_1 + i, -1);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_VOLT_1 + i, 65535);
+                Update_eeprom((int)EepromParameterId.API_EEPROM_PARAM_ID_BATTERY_RUN_TIME_MINUTES_1 + i, 65535);
             }
         }
         public override void Get_sd_card_files_name()
@@ -685,7 +685,7 @@ namespace Server
 
             // Convert.ToByte gives 1 for true and 0 for false.
             pc_command_data.Add(Convert.ToByte(enable));
-            Robot_send_miscellaneous(MiscellaneousType.set_enable_debug_bmt_mod_value.GetHashCode(), pc_command_data, false, 500);
+            Robot_send_miscellaneous(MiscellaneousType.enable_disable_debug.GetHashCode(), pc_command_data, false, 500);
         }
         public override void Robot_set_mow_pwm(double pwm, int direction)
         {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
-using Software_Version_Programmer;
-using STM_Software_Programmer;
 using System.Windows.Forms;
 using System.Net.Configuration;
 using System.Data.Common;
