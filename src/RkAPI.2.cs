@@ -113,12 +113,11 @@ namespace Server
                 (API_MSG_TYPE_RK_TELEMETRY_DRIVE_OVERCURRENT < Packet_length_difference) ?
                     incoming_packet[API_MSG_TYPE_RK_TELEMETRY_DRIVE_OVERCURRENT] & 1 : 0;
 
-            // Bit 1 is masked but not shifted, so this slot holds 0 or 2, unlike the motor
-            // direction flags below that shift first and hold 0 or 1.
+            // Bit 1, shifted down like the motor direction flags below, so this slot holds 0 or 1.
             Response_info[2].
                 api_parameters[16].parameter =
                 (API_MSG_TYPE_RK_TELEMETRY_DRIVE_OVERCURRENT < Packet_length_difference) ?
-                    incoming_packet[API_MSG_TYPE_RK_TELEMETRY_DRIVE_OVERCURRENT] & 2 : 0;
+                    incoming_packet[API_MSG_TYPE_RK_TELEMETRY_DRIVE_OVERCURRENT] >> 1 & 1 : 0;
 
             Response_info[2].
                 api_parameters[17].parameter =
@@ -331,8 +330,12 @@ namespace Server
                 (API_MSG_TYPE_RK_TELEMETRY_MOTORS_DIRECTION < Packet_length_difference) ?
                     incoming_packet[API_MSG_TYPE_RK_TELEMETRY_MOTORS_DIRECTION] >> 1 & 1 : 0;
 
-            // Slot 51 is never assigned in this method, so the table index steps from 50 straight
-            // to 52.
+            Response_info[2].
+                api_parameters[51].parameter =
+                (API_MSG_TYPE_RK_TELEMETRY_SYSTEM_SWITCH_VOLTAGE < Packet_length_difference) ?
+                    GlobalFunctions.Convert_byte_array_to_ushort_value(incoming_packet, API_MSG_TYPE_RK_TELEMETRY_SYSTEM_SWITCH_VOLTAGE) :
+                    0;
+
             Response_info[2].
                 api_parameters[52].parameter =
                 (API_MSG_TYPE_RK_TELEMETRY_SYSTEM_TIME < Packet_length_difference) ?

@@ -40,10 +40,10 @@
           output_param_cnt = incoming_packet[GlobalVariables.API_MSG_TEST_OUTPUT_CNT_OFFSET];
           output_param_type = incoming_packet[GlobalVariables.API_MSG_TEST_OUTPUT_TYPE_OFFSET];
           
-          // Reads at most output_param_type signed 16-bit values. The loop condition is the
-          // parameter type byte, not output_param_cnt. It also stops once the next short would run
-          // past the end of the packet, so a short packet gives fewer values instead of throwing.
-          for (int jj = 0; jj < output_param_type && GlobalVariables.API_MSG_TEST_FIRST_OFFSET + ((jj + 1) * GlobalVariables.NUMBER_OF_BYTES_IN_API_SHORT) <= incoming_packet.Length; jj++)
+          // Reads at most output_param_cnt signed 16-bit values. It also stops once the next short
+          // would run past the end of the packet, so a short packet gives fewer values instead of
+          // throwing.
+          for (int jj = 0; jj < output_param_cnt && GlobalVariables.API_MSG_TEST_FIRST_OFFSET + ((jj + 1) * GlobalVariables.NUMBER_OF_BYTES_IN_API_SHORT) <= incoming_packet.Length; jj++)
           {
             outParam = GlobalFunctions.Convert_byte_array_to_ushort_value(incoming_packet, GlobalVariables.API_MSG_TEST_FIRST_OFFSET + (jj * GlobalVariables.NUMBER_OF_BYTES_IN_API_SHORT));          
             signed_short_param = GlobalFunctions.Convert_ushort_to_short(outParam);

@@ -293,14 +293,14 @@ namespace Server
             List<byte> data = new List<byte>();
             byte[] converted;
 
-            // The payload is four bytes: time as two bytes, then left PWM and left direction.
+            // The payload is four bytes: time as two bytes, then left PWM and right PWM.
             // Robot_set_mow_pwm sends an eight-byte payload under the same message id.
             converted = Convert_short_value_to_byte_array(time);
 
             data.Add(converted[0]);
             data.Add(converted[1]);
             data.Add(left_pwm);
-            data.Add(left_direction);
+            data.Add(right_pwm);
 
             Robot_packet_send(Robot_prepare_packet_to_send(ApiMessageId.Mow_motor.GetHashCode(), 0, 0, data, 0
                 , 0, API_MSG_TYPE_RK_TELEMETRY_MOW_CURRENT));
@@ -425,12 +425,12 @@ namespace Server
                     foreach (KeyValuePair<int, string> kvp in params_to_change)
                     {
                         byte[] converted_param = GlobalFunctions.Convert_short_value_to_byte_array(short.Parse(kvp.Value));
-                        // Key k overwrites payload indexes 2k+3 and 2k+4; for example, key 2
-                        // writes indexes 7 and 8. The value must parse as a short (-32768..32767)
-                        // and both indexes must already exist, or short.Parse or the list indexer
-                        // throws.
-                        data[kvp.Key * 2 + 3] = converted_param[0];
-                        data[kvp.Key * 2 + 4] = converted_param[1];
+                        // Key k is the k-th input parameter from 0, at payload indexes 2k+4 and
+                        // 2k+5; for example, key 2 writes indexes 8 and 9. The value must parse as
+                        // a short (-32768..32767) and both indexes must already exist, or
+                        // short.Parse or the list indexer throws.
+                        data[kvp.Key * 2 + 4] = converted_param[0];
+                        data[kvp.Key * 2 + 5] = converted_param[1];
                     }
                 }
             }
