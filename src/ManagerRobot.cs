@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 
@@ -47,7 +48,13 @@ namespace Server
         {
             RobotAPI.Manager = this;
             Robot_api = RkAPI.Instance(connection_type, com_port);
-            keep_alive_timer = new Timer(state => Robot_api.Robot_connector_keep_alive());
+            keep_alive_timer = new Timer(state =>
+            {
+                // A robot that went away makes the write fail; the keep-alive goes on until the
+                // port is switched or the check stopped.
+                try { Robot_api.Robot_connector_keep_alive(); }
+                catch (Exception) { }
+            });
             Robot_check_connection(true);
         }
 

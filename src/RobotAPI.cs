@@ -92,7 +92,10 @@ namespace Server
                         Thread.Sleep(20);
                         continue;
                     }
-                    received.AddRange(buffer.Take(port.Read(buffer, 0, buffer.Length)));
+                    int count = port.Read(buffer, 0, buffer.Length);
+                    if (count == 0)
+                        Thread.Sleep(20);   // a hung-up port reads nothing at once
+                    received.AddRange(buffer.Take(count));
 
                     while (received.Count >= 2)
                     {
