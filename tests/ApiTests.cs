@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
 using Xunit;
 using static Server.GlobalVariables;
 using static Server.RkAPI;
@@ -119,6 +121,36 @@ namespace Server.Tests
             Assert.Equal(0, Telemetry(TelemetryIndex.battery_current));
             Assert.Equal(0, manager.Robot_info.Model_id);
             Assert.Equal(-1, Telemetry(TelemetryIndex.mow_right_termistor_disconnected));
+        }
+
+        [DllImport("libc")] private static extern int posix_openpt(int flags);
+        [DllImport("libc")] private static extern int grantpt(int fd);
+        [DllImport("libc")] private static extern int unlockpt(int fd);
+        [DllImport("libc")] private static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] private static extern IntPtr write(int fd, byte[] data, IntPtr count);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        [Fact]
+        public void The_reader_skips_stray_bytes_drops_a_bad_checksum_and_joins_a_split_packet()
+        {
+            int robot_side = posix_openpt(0x102);   // O_RDWR | O_NOCTTY
+            grantpt(robot_side);
+            unlockpt(robot_side);
+            ManagerRobot on_port = new ManagerRobot(ConnectionType.Serial, Marshal.PtrToStringAnsi(ptsname(robot_side)));
+            on_port.Robot_check_connection(false);
+            byte[] bad = Packet(RobotAPI.MessagesType.Read_robot_eeprom_string, 3, 0, (byte)'B', (byte)'A', (byte)'D');
+            bad[bad.Length - 1]++;
+            byte[] good = Packet(RobotAPI.MessagesType.Read_robot_eeprom_string, new byte[] { 2, 0 }.Concat(Text("RS-0042")).ToArray());
+
+            byte[] first = new byte[] { 0x00, 0xAA, 0x01 }.Concat(bad).Concat(good.Take(5)).ToArray();
+            write(robot_side, first, (IntPtr)first.Length);
+            Thread.Sleep(50);
+            write(robot_side, good.Skip(5).ToArray(), (IntPtr)(good.Length - 5));
+
+            Assert.True(Wait_until(() => on_port.Robot_info.Robot_serial_number == "RS-0042"));
+            Assert.NotEqual("BAD", on_port.Robot_info.Mainboard_serial_number);
+            new ManagerRobot(ConnectionType.Serial, null).Robot_check_connection(false);
+            close(robot_side);
         }
 
         private static byte[] Bit_report(int test_id, int state, int message_id, params short[] outputs)
