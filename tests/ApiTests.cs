@@ -29,6 +29,14 @@ namespace Server.Tests
             return Api.Response_info[(int)message_id].api_parameters[slot].parameter;
         }
 
+        /// <summary>
+        /// A packet as the robot sends it, framed by the API's own packet builder.
+        /// </summary>
+        private byte[] Packet(RobotAPI.MessagesType message_id, params byte[] data)
+        {
+            return Api.Robot_prepare_packet_to_send((int)message_id, 0, 0, data.ToList(), 0, 0, 0);
+        }
+
         private long Telemetry(TelemetryIndex index)
         {
             return Slot(RobotAPI.MessagesType.Telemetry, (int)index);
@@ -153,7 +161,7 @@ namespace Server.Tests
             close(robot_side);
         }
 
-        private static byte[] Bit_report(int test_id, int state, int message_id, params short[] outputs)
+        private byte[] Bit_report(int test_id, int state, int message_id, params short[] outputs)
         {
             // Output type 1 and count outputs.Length: the values are bounded by the count.
             return Packet(RobotAPI.MessagesType.Bit_test, new byte[] { 0, 1, (byte)test_id, 0, (byte)state, (byte)message_id, 0, 0, 0, 0, 0, 1, (byte)outputs.Length }

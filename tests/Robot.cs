@@ -64,15 +64,5 @@ namespace Server.Tests
             if (!process.HasExited)
                 process.Kill();
         }
-
-        /// <summary>
-        /// A packet as the robot sends it: start byte, length, 0, message id, data, checksum.
-        /// </summary>
-        public static byte[] Packet(RobotAPI.MessagesType message_id, params byte[] data)
-        {
-            byte[] packet = new byte[] { 0xAA, (byte)(data.Length + 5), 0, (byte)message_id }.Concat(data).Concat(new byte[1]).ToArray();
-            packet[packet.Length - 1] = (byte)packet.Take(packet.Length - 1).Sum(packet_byte => packet_byte);
-            return packet;
-        }
     }
 }
