@@ -29,20 +29,21 @@ namespace Server
         {
             // Pads the shorter input: [1, 2, 3] with ["a"] yields f(1, "a"), f(2, seed2), f(3,
             // seed2). Nothing runs until the result is enumerated.
-            var iter1 = first.GetEnumerator();
-            var iter2 = second.GetEnumerator();
-
-            while (iter1.MoveNext())
+            using (var iter1 = first.GetEnumerator())
+            using (var iter2 = second.GetEnumerator())
             {
-                if (iter2.MoveNext())
-                    yield return f(iter1.Current, iter2.Current);
-                else
-                    yield return f(iter1.Current, seed2);
-            }
+                while (iter1.MoveNext())
+                {
+                    if (iter2.MoveNext())
+                        yield return f(iter1.Current, iter2.Current);
+                    else
+                        yield return f(iter1.Current, seed2);
+                }
 
-            // Reached once first is exhausted; any items left in second are paired with seed1.
-            while (iter2.MoveNext())
-                yield return f(seed1, iter2.Current);
+                // Reached once first is exhausted; any items left in second are paired with seed1.
+                while (iter2.MoveNext())
+                    yield return f(seed1, iter2.Current);
+            }
         }
 
         /// <summary>

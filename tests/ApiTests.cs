@@ -318,6 +318,19 @@ namespace Server.Tests
             Assert.Equal(new[] { "2", "Not Set", "Not Set", "Not Set", "Not Set", "Not Set" }, Row(battery_log, 1));
         }
 
+        private static IEnumerable<int> Numbers(int count, string name, List<string> disposed)
+        {
+            try
+            {
+                for (int number = 0; number < count; number++)
+                    yield return number;
+            }
+            finally
+            {
+                disposed.Add(name);
+            }
+        }
+
         [Fact]
         public void Zip_all_pads_the_shorter_sequence_with_the_seeds_or_defaults()
         {
@@ -325,6 +338,11 @@ namespace Server.Tests
             Assert.Equal(new[] { "1a", "0b" }, new[] { 1 }.ZipAll(new[] { "a", "b" }, (number, text) => number + text, 0, "-"));
             Assert.Equal(new[] { Tuple.Create(1, "a"), Tuple.Create(2, (string)null) }, new[] { 1, 2 }.ZipAll(new[] { "a" }, Tuple.Create));
             Assert.Equal(new[] { Tuple.Create(1, "a"), Tuple.Create(0, "b") }, new[] { 1 }.ZipAll(new[] { "a", "b" }, Tuple.Create));
+
+            // Stopping early disposes both sources.
+            List<string> disposed = new List<string>();
+            Assert.Equal(0, Numbers(3, "first", disposed).ZipAll(Numbers(2, "second", disposed), (one, two) => one + two).First());
+            Assert.Equal(new[] { "first", "second" }, disposed.OrderBy(name => name));
         }
     }
 }
