@@ -446,7 +446,7 @@ namespace Server
         public enum MiscellaneousMiscInformationIndex
         {
             /// <summary>
-            /// Codes are explicit and run from 0x01 to 0x13.
+            /// Codes are explicit and run from 0x01 to 0x14.
             /// </summary>
             Charge_stage = 0x01,
             /* DATE_TIME */
@@ -466,13 +466,13 @@ namespace Server
             Program_mow_time_required_ZONE_MAIN_SUBZONE_3_FALSE = 0x0B,
             Program_mow_time_required_ZONE_MAIN_SUBZONE_4_FALSE = 0x0C,
             Zone_mow_time_zone_MAIN = 0x0D,
-            Zone_mow_time_zone_A = 0x0D,
-            Zone_mow_time_zone_B = 0x0E,
-            Zone_mow_time_zone_main_subzone_1 = 0x0F,
-            Zone_mow_time_zone_main_subzone_2 = 0x10,
-            Zone_mow_time_zone_main_subzone_3 = 0x11,
-            Zone_mow_time_zone_main_subzone_4 = 0x12,
-            Automatic_operation_stop_reason = 0x13,
+            Zone_mow_time_zone_A = 0x0E,
+            Zone_mow_time_zone_B = 0x0F,
+            Zone_mow_time_zone_main_subzone_1 = 0x10,
+            Zone_mow_time_zone_main_subzone_2 = 0x11,
+            Zone_mow_time_zone_main_subzone_3 = 0x12,
+            Zone_mow_time_zone_main_subzone_4 = 0x13,
+            Automatic_operation_stop_reason = 0x14,
         };
 
         /// <summary>
