@@ -68,10 +68,13 @@ namespace Server
             else
             {
                 // When the instance already exists, its tables are rebuilt and its connection is
-                // switched to the new type and port. This path runs without taking the lock, so
-                // two callers may reset the same instance at once.
-                instance.Init_parameters();
-                instance.Set_Connection_Type(connection_type, com_port);
+                // switched to the new type and port. This path takes the same lock, so two callers
+                // never reset the instance at once, nor while Instance() still builds it.
+                lock (lockObj)
+                {
+                    instance.Init_parameters();
+                    instance.Set_Connection_Type(connection_type, com_port);
+                }
             }
 
             return instance;
@@ -106,12 +109,13 @@ namespace Server
             Thread.Sleep(10);
 
             //  Init response entry for all api-message-ids.
+            Response_info.Clear();
             for (int idx = 0; idx <= Enum.GetValues(typeof(ApiMessageId)).Cast<int>().Max(); idx++)
             {
                 // One entry is added for every integer from 0 up to the largest ApiMessageId
                 // value, gaps included, so an entry's position in Response_info matches its
-                // api_message_id. Response_info is only appended to here and is not cleared first,
-                // so a repeated call adds another full run of entries after the existing ones.
+                // api_message_id. Response_info is cleared first, so a repeated call starts again
+                // from an empty list.
                 GlobalVariables.ResponseInfoType new_entry = new GlobalVariables.ResponseInfoType();
                 new_entry.api_message_id = idx;
                 Response_info.Add(new_entry);
