@@ -364,8 +364,8 @@ namespace Server
             {
                 foreach (RobotCalibration value in Enum.GetValues(typeof(RobotCalibration)))
                 {
-                    Manager.Robot_api.Robot_start_bit((byte)BitType.failure, value.GetHashCode(), null, false, 1000, 3);
                     Bit_results_received.Reset();
+                    Manager.Robot_api.Robot_start_bit((byte)BitType.failure, value.GetHashCode(), null, false, 1000, 3);
 
                     // The && short-circuits, so Response_info is read only when results arrived
                     // within 2.5 s. A calibration counts as done only when the first parameter of
