@@ -76,9 +76,9 @@
               // MESSAGE opens a dialog again.
               if(Last_bit_state != GlobalVariables.API_BIT_MESSAGE_MESSAGE)
               {
-                GlobalVariables.BitMessagesType result_message2 = GlobalVariables.Bit_messages.Find(message => (message.Robot_type == GlobalVariables.RobotType.RK_robot) && (message.Test_id == test_id) && (message.Message_id == user_message_id)); 
-                if(result_message2 != null)
-                  Manager.Test_update_message(result_message2.Message, result_message2.Image_path, GlobalVariables.DialogsUserButton.Ok, GlobalVariables.DialogsUserButton.Cancel);
+                GlobalVariables.BitMessagesType result_message = GlobalVariables.Bit_messages.Find(message => (message.Robot_type == GlobalVariables.RobotType.RK_robot) && (message.Test_id == test_id) && (message.Message_id == user_message_id)); 
+                if(result_message != null)
+                  Manager.Test_update_message(result_message.Message, result_message.Image_path, GlobalVariables.DialogsUserButton.Ok, GlobalVariables.DialogsUserButton.Cancel);
               }
               break;
             
@@ -109,11 +109,11 @@
         // The base class fills Response_info first. These copies must come after that call, or
         // they would read values left over from the last packet.
         base.Analyze_incoming_eeprom_string_get_message(incoming_packet);
-        Manager.Robot_info.Robot_serial_number = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[2].parameter_string;
-        Manager.Robot_info.Mainboard_serial_number = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[3].parameter_string;
+        Manager.Robot_info.Robot_serial_number = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[(int)EepromStringId.API_EEPROM_STRING_ID_ROBOT_SERIAL_NUMBER].parameter_string;
+        Manager.Robot_info.Mainboard_serial_number = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[(int)EepromStringId.API_EEPROM_STRING_ID_MAINBOARD_SERIAL_NUMBER].parameter_string;
         // Slot 1 holds the version name and slots 2 and 3 hold the serial numbers. The version
         // name is copied last, but that order does not change the result.
-        Manager.Robot_info.Mainboard_version_name = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[1].parameter_string;
+        Manager.Robot_info.Mainboard_version_name = Response_info[(int)RobotAPI.MessagesType.Read_robot_eeprom_string].api_parameters[(int)EepromStringId.API_EEPROM_STRING_ID_MAINBOARD_VERSION_NAME].parameter_string;
       }
   
       /// <summary>
