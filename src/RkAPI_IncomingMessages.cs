@@ -19,7 +19,6 @@
         long elapsed_time_value = GlobalFunctions.Convert_byte_array_to_ulong_value(incoming_packet, GlobalVariables.API_MSG_TEST_ELAPSED_TIME_OFFSET); //Get test elapsed time in milliseconds
         long reserved = 0;
         byte output_param_cnt;
-        byte output_param_type;
         ushort outParam;
         short signed_short_param;
         List<string> output_param_names = new List<string>(); //Output parameter names 
@@ -38,7 +37,6 @@
         else
         {
           output_param_cnt = incoming_packet[GlobalVariables.API_MSG_TEST_OUTPUT_CNT_OFFSET];
-          output_param_type = incoming_packet[GlobalVariables.API_MSG_TEST_OUTPUT_TYPE_OFFSET];
           
           // Reads at most output_param_cnt signed 16-bit values. It also stops once the next short
           // would run past the end of the packet, so a short packet gives fewer values instead of
@@ -126,7 +124,7 @@
         
         Response_info[(int)MessagesType.Miscellaneous].api_parameters[0].parameter = (int)type; //Save miscellaneous message ID in API parameters, to detect which type of packet was received
 
-        switch((MiscellaneousType)type)
+        switch(type)
         {
           case MiscellaneousType.eeprom_param_id_number:
             Response_info[(int)MessagesType.Miscellaneous].api_parameters[1].parameter = GlobalFunctions.Convert_byte_array_to_ushort_value(incoming_packet, GlobalVariables.API_MSG_MISCELLANEOUS_FIRST_DATA_OFFSET); //Current validity flag (either 0x0000 for invalid or 0x0001 for valid) 
