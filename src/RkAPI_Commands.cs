@@ -369,8 +369,8 @@ namespace Server
 
                     // The && short-circuits, so Response_info is read only when results arrived
                     // within 2.5 s. A calibration counts as done only when the first parameter of
-                    // Response_info[3] is 0.
-                    if (Bit_results_received.WaitOne(2500) == true && Response_info[3].api_parameters[0].parameter == 0)
+                    // the BIT test reply is 0.
+                    if (Bit_results_received.WaitOne(2500) == true && Response_info[(int)MessagesType.Bit_test].api_parameters[0].parameter == 0)
                     {
                         calibration_results.Add(value.GetHashCode(), true);
                     }
@@ -387,7 +387,7 @@ namespace Server
         public override void Robot_start_bit(byte bit_test_type, int test_id, Dictionary<int, string> params_to_change = null
             , bool wait_for_ack = false, int max_waiting_time = 1000, int max_retry = 10)
         {
-            Last_bit_state = 0;
+            Last_bit_state = BIT_STATE_IDLE;
             Bit_test_id = test_id;
 
             List<byte> data = new List<byte>();
@@ -414,9 +414,9 @@ namespace Server
                 {
                     foreach (var param in params_type.input_params)
                     {
-                        byte[] model_number = GlobalFunctions.Convert_short_value_to_byte_array((short)param.param_value);
-                        data.Add(model_number[0]);
-                        data.Add(model_number[1]);
+                        byte[] converted_param = GlobalFunctions.Convert_short_value_to_byte_array((short)param.param_value);
+                        data.Add(converted_param[0]);
+                        data.Add(converted_param[1]);
                     }
                 }
 
@@ -499,7 +499,7 @@ namespace Server
         {
             DataTable properties_table = Get_table_with_columns(Operation_events_log_table_columns);
             string Sort_by_column1 = properties_table.Columns[1].ColumnName;
-            string Sort_by_sus_column2 = properties_table.Columns[3].ColumnName;
+            string Sort_by_column3 = properties_table.Columns[3].ColumnName;
 
             // Always last-log is first
             for (int i = 0; i < 10; i++)
@@ -538,7 +538,7 @@ namespace Server
             // Rows are ordered by column 1 (date) and then by column 3 (time); ToTable builds a
             // new table in that order.
             DataView dv = new DataView(properties_table);
-            dv.Sort = Sort_by_column1 + "," + Sort_by_sus_column2;
+            dv.Sort = Sort_by_column1 + "," + Sort_by_column3;
             properties_table = dv.ToTable();
 
             // Convert index to array index
