@@ -482,18 +482,14 @@ namespace Server
         }
         public override LawnOptionsAlternativeInfo Get_lawn_options_alternative_info()
         {
-            LawnOptionsAlternativeInfo lawnOptionsAlternativeInfo = new LawnOptionsAlternativeInfo();
-
-            return lawnOptionsAlternativeInfo;
+            return new LawnOptionsAlternativeInfo();
         }
         public override bool Send_lawn_options_info(LawnOptionsAlternativeInfo lawn_options_alternative_info)
         {
-            bool ret = true;
-
             foreach (Days day in Enum.GetValues(typeof(Days)))
             {
             }
-            return ret;
+            return true;
         }
         public override DataTable Get_operation_events_log_table()
         {
@@ -522,7 +518,7 @@ namespace Server
 
                 properties_table_row[1] = date != -1 ? Convert_date_robot_to_pc(date) : "Not Set";  // Date
                 properties_table_row[2] = operation_time_minutes != -1 ? operation_time_minutes.ToString() : "";  // operation time to minutes
-                properties_table_row[3] = (time != 65535) ? Convert_time_minutes_robot_to_pc(time).ToString() : "";  // Time
+                properties_table_row[3] = (time != 65535) ? Convert_time_minutes_robot_to_pc(time) : "";  // Time
                 properties_table_row[4] = success_count != 65535 ? success_count.ToString() : "Not Set";  // Operation count
                 properties_table_row[5] = fail_count != 255 ? fail_count.ToString() : "Not Set";  // Fail count
                 // Codes at or past the length of the names array, such as the 255 written by
@@ -554,8 +550,7 @@ namespace Server
         }
         public override DataTable Get_battery_run_time_log_table()
         {
-            DataTable properties_table = null;
-            properties_table = Get_table_with_columns(Battery_run_time_log_table_columns);
+            DataTable properties_table = Get_table_with_columns(Battery_run_time_log_table_columns);
 
             // Always last-log is first
             for (int i = 0; i < 10; i++)
