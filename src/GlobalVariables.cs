@@ -169,23 +169,22 @@ namespace Server
         }
 
         /// <summary>
-        /// Input parameters and their default values of the BIT tests that take them; test ids
-        /// are RkAPI.BitNormalType values (4 test_drive, 5 test_mow, 10 test_ui).
+        /// Input parameters and their default values of the BIT tests that take them.
         /// </summary>
         public static List<BitTestInputParam> Bit_input_params_table = new List<BitTestInputParam>
         {
-            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = 4, input_params = new List<BitTestInputParam.InputParam>
+            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_drive, input_params = new List<BitTestInputParam.InputParam>
             {
                 new BitTestInputParam.InputParam { param_name = "Left_PWM", param_value = 50 },
                 new BitTestInputParam.InputParam { param_name = "Right_PWM", param_value = 50 },
                 new BitTestInputParam.InputParam { param_name = "Time_seconds", param_value = 5 }
             } },
-            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = 5, input_params = new List<BitTestInputParam.InputParam>
+            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_mow, input_params = new List<BitTestInputParam.InputParam>
             {
                 new BitTestInputParam.InputParam { param_name = "Mow_PWM", param_value = 60 },
                 new BitTestInputParam.InputParam { param_name = "Time_seconds", param_value = 5 }
             } },
-            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = 10, input_params = new List<BitTestInputParam.InputParam>
+            new BitTestInputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_ui, input_params = new List<BitTestInputParam.InputParam>
             {
                 new BitTestInputParam.InputParam { param_name = "Timeout_seconds", param_value = 30 }
             } }
@@ -193,14 +192,14 @@ namespace Server
 
         public static List<BitTestOutputParam> Bit_output_params_table = new List<BitTestOutputParam>
         {
-            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = 4, output_param_names = new List<string> { "Left_PWM", "Right_PWM", "Time_seconds" } },
-            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = 5, output_param_names = new List<string> { "Mow_PWM", "Time_seconds" } },
-            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = 10, output_param_names = new List<string> { "Timeout_seconds" } }
+            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_drive, output_param_names = new List<string> { "Left_PWM", "Right_PWM", "Time_seconds" } },
+            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_mow, output_param_names = new List<string> { "Mow_PWM", "Time_seconds" } },
+            new BitTestOutputParam { robot_type = (int)RobotType.RK_robot, test_id = (int)RkAPI.BitNormalType.test_ui, output_param_names = new List<string> { "Timeout_seconds" } }
         };
 
         public static List<BitMessagesType> Bit_messages = new List<BitMessagesType>
         {
-            new BitMessagesType { Robot_type = RobotType.RK_robot, Test_id = 10, Message_id = 1, Message = "Press the OK button on the robot", Image_path = "" }
+            new BitMessagesType { Robot_type = RobotType.RK_robot, Test_id = (int)RkAPI.BitNormalType.test_ui, Message_id = 1, Message = "Press the OK button on the robot", Image_path = "" }
         };
 
         /// <summary>
